@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace AdColony
 {
-	public enum AdOrientationType { AdColonyOrientationPortrait, AdColonyOrientationLandscape }
+	public enum AdOrientationType { AdColonyOrientationLandscape }
 
 	public class AppOptions
 	{

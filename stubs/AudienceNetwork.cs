@@ -5,7 +5,7 @@ using UnityEngine;
 
 namespace AudienceNetwork
 {
-	public enum AdSize { BANNER_HEIGHT_50, BANNER_HEIGHT_90 }
+	public enum AdSize { BANNER_HEIGHT_90 }
 
 	public class AdView : IDisposable
 	{

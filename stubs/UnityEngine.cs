@@ -267,7 +267,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>Calls the message method, public or private, if the script has one; an exception is printed.</summary>
-		public static void Send(MonoBehaviour m, string message, params object[] args)
+		static void Send(MonoBehaviour m, string message, params object[] args)
 		{
 			var method = m.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			try { method?.Invoke(m, args); }
