@@ -3,8 +3,6 @@ using static Host;
 
 public class AdsTests
 {
-	static string Line(string printed) => printed.Split('\n')[1];
-
 	[Fact]
 	public void A1_OneManagerStartsEveryNetworkWithAndroidOrTestIds()
 	{

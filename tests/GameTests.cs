@@ -127,8 +127,8 @@ public class LevelTests
 		var o = Level("set GameplayManager.levelTimer 0.5", "wait 5.6", "GameplayManager._RewardedAdVideo",
 			"vCharacter.currentHealth", "GameplayManager.levelTimer", "show", "wait 6", "show");
 		Assert.Contains("Unity Ads: rewardedVideo shown", o[5]);
-		Assert.Equal("100", o[6].Split('\n')[1]);
-		Assert.Equal("300", o[7].Split('\n')[1]);
+		Assert.Equal("100", Line(o[6]));
+		Assert.Equal("300", Line(o[7]));
 		Assert.DoesNotContain("LevelFailedPanel", o[8]);
 		Assert.DoesNotContain("successfully shown", o[9]);
 		Assert.Contains("LevelTimerText \"4:5", o[10]);
@@ -176,24 +176,24 @@ public class CheckpointTests
 	{
 		var o = Play("MainMenuManager.LevelToLoad 1", "wait 0.1", "vGameController.spawnPoint", "touch Checkpoint1",
 			"vGameController.spawnPoint", "touch Checkpoint1", "touch Checkpoint2", "vGameController.spawnPoint");
-		Assert.Equal("StartPoint", o[3].Split('\n')[1]);
-		Assert.Equal("Checkpoint1", o[5].Split('\n')[1]);
+		Assert.Equal("StartPoint", Line(o[3]));
+		Assert.Equal("Checkpoint1", Line(o[5]));
 		Assert.Contains("error: Checkpoint1 has no collider", o[6]);
-		Assert.Equal("Checkpoint2", o[8].Split('\n')[1]);
+		Assert.Equal("Checkpoint2", Line(o[8]));
 	}
 
 	[Fact]
 	public void SpawnPointFollowsChildOrderNotTheCheckpointTouched()
 	{
 		var o = Play("MainMenuManager.LevelToLoad 1", "wait 0.1", "touch Checkpoint2", "vGameController.spawnPoint");
-		Assert.Equal("Checkpoint1", o[4].Split('\n')[1]);
+		Assert.Equal("Checkpoint1", Line(o[4]));
 	}
 
 	[Fact]
 	public void C2_WaterZeroesTheTimerAndFailsTheLevel()
 	{
 		var o = Play("MainMenuManager.LevelToLoad 1", "wait 3.1", "touch Water", "GameplayManager.levelTimer", "wait 5.1", "show");
-		Assert.Equal("0", o[4].Split('\n')[1]);
+		Assert.Equal("0", Line(o[4]));
 		Assert.Contains("Analytics: Level Failed", o[5]);
 		Assert.Contains("LevelFailedPanel", o[6]);
 	}

@@ -33,5 +33,8 @@ static class Host
 		return Regex.Split(output, "^> ", RegexOptions.Multiline);
 	}
 
+	/// <summary>The first line that a command printed after its echo.</summary>
+	public static string Line(string printed) => printed.Split('\n')[1];
+
 	public static int Count(string text, string part) => text.Split(part).Length - 1;
 }
