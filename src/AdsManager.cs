@@ -327,6 +327,8 @@ public class AdsManager : MonoBehaviour {
 
 	//*****facebook start***
 	public void LoadBanner() {
+		// A banner already up is removed first, so only one view stays.
+		destroyFacebookBannerAd ();
 		AdSettings.AddTestDevice("a9dd294ea439e9e1ba4b365b1165ae09");
 		//Dont change this 
 		int height = 90;
@@ -338,7 +340,7 @@ public class AdsManager : MonoBehaviour {
 		// Set delegates to get notified on results.
 		adView.AdViewDidLoad = delegate() {
 			Debug.Log("Ad view loaded.");
-			adView.Show(100);
+			adView.Show(AdUtility.height() - height);
 		};
 		view.AdViewDidFailWithError = delegate(string error) {
 			Debug.Log("Ad view failed to load with error: " + error);
@@ -355,6 +357,9 @@ public class AdsManager : MonoBehaviour {
 	}
 
 	public void LoadInterstitial() {
+		if (interstitialAd != null) {
+			interstitialAd.Dispose ();
+		}
 		interstitialAd = new AudienceNetwork.InterstitialAd(facebookInterstitialAdId);
 		// Assigns the field to itself and has no effect.
 		interstitialAd = interstitialAd;

@@ -22,6 +22,7 @@ public class GameplayManager : MonoBehaviour
 
 	public float levelTimer;
 	public Text levelTimerText;
+	Coroutine levelTimerRoutine;
 
     public GameObject player;
     public GameObject watchVideo;
@@ -52,7 +53,7 @@ public class GameplayManager : MonoBehaviour
         player.GetComponent<Invector.CharacterController.vCharacter>().currentHealth = 100;
         levelTimer = 300;
         AudioListener.pause = false;
-        StartCoroutine(LevelTimer());
+        levelTimerRoutine = StartCoroutine(LevelTimer());
         levelFailedPanel.SetActive(false);
     }
 
@@ -115,7 +116,7 @@ public class GameplayManager : MonoBehaviour
         AudioListener.pause = false;
 
         
-        StartCoroutine (LevelTimer ());
+        levelTimerRoutine = StartCoroutine (LevelTimer ());
         yield return null;
     }
 		
@@ -194,6 +195,8 @@ public class GameplayManager : MonoBehaviour
         }
         if (!status)
         {            
+            // Each failure offers the interstitial again until a rewarded video is asked for.
+            adBool = true;
             levelFailedPanel.SetActive(true);
 
        
@@ -207,7 +210,7 @@ public class GameplayManager : MonoBehaviour
             FB.LogAppEvent(
                AppEventName.AchievedLevel,
                parameters: new Dictionary<string, object>() {
-                { AppEventParameterName.Description, "Level" + Application.loadedLevelName + "  Complete' User is at Level 1" }
+                { AppEventParameterName.Description, "Level" + Application.loadedLevelName + "  Failed" }
                }
            );
 
@@ -233,9 +236,14 @@ public class GameplayManager : MonoBehaviour
     {
         
         enemiesCounter++;
-        // Exact equality means completion starts once, on the kill that reaches the target.
+        // Exact equality means completion starts once, on the kill that reaches the target; the
+        // countdown stops there so it cannot fail the completed level.
         if (enemiesCounter == targetKills)
         {
+            if (levelTimerRoutine != null)
+            {
+                StopCoroutine(levelTimerRoutine);
+            }
             StartCoroutine(LevelStatus(true));
         }
     }
@@ -325,10 +333,15 @@ public class GameplayManager : MonoBehaviour
     #endregion
 
     /// <summary>
-    /// Lets other scripts fail the level through the same sequence as the timer.
+    /// Lets other scripts fail the level through the same sequence as the timer, which stops so
+    /// that it cannot fail the level a second time; a reward starts it afresh.
     /// </summary>
     public void OtherClassCalling()
     {
+        if (levelTimerRoutine != null)
+        {
+            StopCoroutine(levelTimerRoutine);
+        }
         StartCoroutine(LevelStatus(false));
     }
 }

@@ -70,6 +70,12 @@ namespace AudienceNetwork
 			Console.WriteLine("Facebook: interstitial shown (" + placementId + ")");
 			return true;
 		}
+
+		public void Dispose()
+		{
+			loaded = false;
+			Console.WriteLine("Facebook: interstitial removed");
+		}
 	}
 
 	public static class AdSettings

@@ -102,7 +102,13 @@ namespace UnityEngine
 	public class MonoBehaviour : Component
 	{
 		internal bool started, enableSent;
-		public void StartCoroutine(IEnumerator routine) => PlayerLoop.StartCoroutine(this, routine);
+		public Coroutine StartCoroutine(IEnumerator routine) => PlayerLoop.StartCoroutine(this, routine);
+		public void StopCoroutine(Coroutine routine) => PlayerLoop.StopCoroutine(routine);
+	}
+
+	public class Coroutine
+	{
+		internal Coroutine() { }
 	}
 
 	public struct Vector3
@@ -206,7 +212,7 @@ namespace UnityEngine
 		static double now;
 		static int frame;
 
-		class Routine
+		class Routine : Coroutine
 		{
 			public MonoBehaviour owner;
 			public IEnumerator body;
@@ -276,7 +282,14 @@ namespace UnityEngine
 
 		public static void Report(Exception e) => Console.WriteLine(e.GetType().Name + ": " + e.Message);
 
-		internal static void StartCoroutine(MonoBehaviour owner, IEnumerator body) => Step(new Routine { owner = owner, body = body });
+		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator body)
+		{
+			var routine = new Routine { owner = owner, body = body };
+			Step(routine);
+			return routine;
+		}
+
+		internal static void StopCoroutine(Coroutine routine) => routines.Remove((Routine)routine);
 
 		static void Step(Routine r)
 		{

@@ -90,7 +90,7 @@ public class AdsTests
 			"AdsManager.destroyFacebookBannerAd", "AdsManager.destroyFacebookBannerAd", "wait 0");
 		Assert.Contains("AdMob: banner Banner at Bottom shown (admob-banner-android)", o[2]);
 		Assert.Contains("AdMob: banner hidden\nAdMob: banner destroyed", o[3]);
-		Assert.Contains("Facebook: banner BANNER_HEIGHT_90 at y 100 shown (fb-banner-android)", o[4]);
+		Assert.EndsWith("Ad view loaded.\nFacebook: banner BANNER_HEIGHT_90 at y 990 shown (fb-banner-android)\n", o[4]);
 		Assert.Contains("Facebook: banner removed", o[5]);
 		Assert.DoesNotContain("removed", o[6]);
 	}

@@ -101,15 +101,17 @@ public class LevelTests
 	[Fact]
 	public void G3_TargetKillsCompleteTheLevelAndUnlockItsSlot()
 	{
-		var o = Level("GameplayManager.EnemiesKillCounter", "GameplayManager.EnemiesKillCounter", "GameplayManager.EnemiesKillCounter",
-			"wait 5.1", "show", "GameplayManager._HomeBtn", "wait 0.1", "MainMenuManager.PlayBtn", "show");
-		Assert.Contains("Analytics: Level Complete {Level Complte & Level # - : 01}", o[6]);
-		Assert.Contains("Facebook event: fb_achieved_level", o[6]);
-		Assert.Contains("AdsManager : Admob Ad was successfully shown", o[6]);
-		Assert.Contains("LevelCompletePanel", o[7]);
-		Assert.Contains("scene MainMenu", o[11]);
-		Assert.DoesNotContain("Lock1", o[11]);
-		Assert.Contains("Lock2", o[11]);
+		var o = Level("set GameplayManager.levelTimer 1", "GameplayManager.EnemiesKillCounter", "GameplayManager.EnemiesKillCounter",
+			"GameplayManager.EnemiesKillCounter", "wait 7", "show", "GameplayManager._HomeBtn", "wait 0.1", "MainMenuManager.PlayBtn", "show");
+		Assert.Contains("Analytics: Level Complete {Level Complte & Level # - : 01}", o[7]);
+		Assert.Contains("Facebook event: fb_achieved_level", o[7]);
+		Assert.Contains("AdsManager : Admob Ad was successfully shown", o[7]);
+		Assert.DoesNotContain("Level Failed", o[7]);
+		Assert.Contains("LevelCompletePanel", o[8]);
+		Assert.DoesNotContain("LevelFailedPanel", o[8]);
+		Assert.Contains("scene MainMenu", o[12]);
+		Assert.DoesNotContain("Lock1", o[12]);
+		Assert.Contains("Lock2", o[12]);
 	}
 
 	[Fact]
@@ -132,6 +134,13 @@ public class LevelTests
 		Assert.DoesNotContain("LevelFailedPanel", o[8]);
 		Assert.DoesNotContain("successfully shown", o[9]);
 		Assert.Contains("LevelTimerText \"4:5", o[10]);
+	}
+
+	[Fact]
+	public void FailureFromAnotherScriptStopsTheCountdown()
+	{
+		var o = Level("GameplayManager.OtherClassCalling", "wait 5.1", "GameplayManager._RewardedAdVideo", "wait 1", "GameplayManager.levelTimer");
+		Assert.Equal(299.5, double.Parse(Line(o[7]), System.Globalization.CultureInfo.InvariantCulture), 0.05);
 	}
 
 	[Fact]
