@@ -361,8 +361,6 @@ public class AdsManager : MonoBehaviour {
 			interstitialAd.Dispose ();
 		}
 		interstitialAd = new AudienceNetwork.InterstitialAd(facebookInterstitialAdId);
-		// Assigns the field to itself and has no effect.
-		interstitialAd = interstitialAd;
 		interstitialAd.Register(gameObject);
 		// Set delegates to get notified on results.
 		interstitialAd.InterstitialAdDidLoad = delegate() {
