@@ -97,8 +97,7 @@ public class GameplayManager : MonoBehaviour
 		while (levelTimer >= 0)
 		{
 			levelTimer -= Time.deltaTime;
-			string clockFormat = string.Format("{0}:{1:00}", (int)(levelTimer / 60), (int)(levelTimer % 60));
-			levelTimerText.text = clockFormat;
+			levelTimerText.text = string.Format("{0}:{1:00}", (int)(levelTimer / 60), (int)(levelTimer % 60));
 
 			if(levelTimer <= 0)
 			{
